@@ -7,7 +7,7 @@ using System.Windows.Forms;
 /// Settings dialog whose handlers all forward to ResourceHost.go().ban or afi with the form as the
 /// first argument, so each method's behaviour lives behind that invoker and its key string.
 /// </summary>
-public sealed class ConfigForm : Form
+public sealed partial class ConfigForm : Form
 {
     /// <summary>
     /// Position of the previously selected cell. It is read and written only by the forwarded
