@@ -52,13 +52,13 @@ public sealed class ConfigFormTests
 
         Type(grid, 0, 2, "c");
         Assert.True(Press(form, Keys.Enter));
-        Assert.Equal("c", grid.Rows[0].Cells[2].Value);
         Assert.True(grid.ReadOnly);
         Assert.Equal(new[] { true, true, true, true }, Enabled(form));
 
         Click(form, "button1");
         Click(form, "button3");
         Assert.Equal(1, grid.Rows.Count);
+        Assert.Equal("c", grid.Rows[0].Cells[2].Value);
         Assert.Equal(new[] { true, true, true, true }, Enabled(form));
     }
 
